@@ -1,0 +1,37 @@
+using Ace.Core.Proxies;
+using System.Collections.Generic;
+
+namespace Ace.Messaging.Internal
+{
+    internal class MessagesProxy : Proxy
+    {
+        public const string NAME = "MessagesProxy";
+
+        private readonly Dictionary<string, Message> data;
+
+        public MessagesProxy() : base(NAME)
+        {
+            data = new Dictionary<string, Message>();
+        }
+
+        internal void StoreMessage(Message message)
+        {
+            if (message == null || message.Id == null) { return; }
+            StoreMessage(message.Id, message);
+        }
+
+        internal Message TakeMessage(string messgaeId)
+        {
+            if (!data.ContainsKey(messgaeId)) { return null; }
+
+            Message message = data[messgaeId];
+            data.Remove(messgaeId);
+            return message;
+        }
+
+        private void StoreMessage(string messgaeId, Message message)
+        {
+            data[messgaeId] = message;
+        }
+    }
+}
