@@ -1,0 +1,4 @@
+namespace Ace.Messaging.Internal
+{
+    internal delegate void SendMessageDelegate(Message message);
+}

@@ -1,0 +1,7 @@
+namespace Ace.Messaging
+{
+    public class Message
+    {
+        public string Id { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ace.Messaging.Proxies
+{
+    public class SendRequestMessageModel
+    {
+    }
+}
