@@ -20,18 +20,18 @@ namespace Ace.Messaging.Internal
             StoreMessage(message.Id, message);
         }
 
-        internal Message TakeMessage(string messgaeId)
+        internal Message TakeMessage(string messageId)
         {
-            if (!data.ContainsKey(messgaeId)) { return null; }
+            if (!data.ContainsKey(messageId)) { return null; }
 
-            Message message = data[messgaeId];
-            data.Remove(messgaeId);
+            Message message = data[messageId];
+            data.Remove(messageId);
             return message;
         }
 
-        private void StoreMessage(string messgaeId, Message message)
+        private void StoreMessage(string messageId, Message message)
         {
-            data[messgaeId] = message;
+            data[messageId] = message;
         }
     }
 }
