@@ -70,9 +70,9 @@ namespace Ace.Messaging.Proxies
             return new MessageOriginModel { Channel = channel, Origin = origin, SenderId = senderId, SendMessageDelegate = sendMessageDelegate };
         }
 
-        private bool NotExists(string channel)
+        private bool NotExists(string key)
         {
-            return string.IsNullOrWhiteSpace(channel) || !data.ContainsKey(channel);
+            return string.IsNullOrWhiteSpace(key) || !data.ContainsKey(key);
         }
         private string GetKey(string origin)
         {
